@@ -51,6 +51,7 @@ public static class Game
 			var player = GunHanddle.instance.transform;
 			if (target == null) { Console.WriteLine("nothing named " + words[1]); return; }
 			player.forward = target.transform.position - player.position;
+			Console.WriteLine(target.name + " at " + target.transform.position);
 		} else if (line == "Escape") {
 			Engine.keys.Add(KeyCode.Escape);
 		} else if (method == null || method.GetParameters().Length > 0) {
@@ -118,13 +119,14 @@ public static class Game
 		new GameObject("loading").AddComponent<loadingofffff>();
 	}
 
-	// One layout serves every mission: the player, and in front of it two enemies and a civilian.
+	// One layout serves every mission: the player; in front of it two enemies and a civilian; behind
+	// them a van that brings the level's third enemy, a car driving a round, and a siren light.
 	static void Mission()
 	{
 		var gui = Screens();
 		var level = new GameObject("levelManager").AddComponent<levelManager>();
 		level.Seconds = 120;
-		level.enemiesNum = 2;
+		level.enemiesNum = 3;
 		new GameObject("ScoreManager").AddComponent<ScoreManager>();
 		gui.zoomManager.AddComponent<Scrollbar>();
 		new GameObject("zoommanager").AddComponent<zoommanager>().Slider = gui.zoomManager;
@@ -135,6 +137,35 @@ public static class Game
 		Target("enemy1", "Enemy", new Vector3(-6, 2, 30));
 		Target("enemy2", "Enemy", new Vector3(6, 2, 30));
 		Target("civilian", "Civilian", new Vector3(0, 2, 30));
+		level.Enem = Target("van-enemy", "Enemy", new Vector3(0, 0, 0));
+		level.Enem.SetActive(false);
+		var car = Vehicle("car", new Vector3(-30, 0, 40), Point(-20, 40), Point(20, 40), Point(20, 60), Point(-20, 60));
+		car.generalMovement = true;
+		car.gameObject.AddComponent<SphereCollider>().radius = 1.5f;
+		Vehicle("van", new Vector3(30, 0, 35), Point(12, 35), car.pointb, car.pointc, car.pointd).generateEnemy = true;
+		var siren = new GameObject("siren");
+		siren.AddComponent<Light>();
+		siren.AddComponent<Rotate>();
+	}
+
+	static GameObject Point(float x, float z)
+	{
+		var point = new GameObject("point");
+		point.transform.position = new Vector3(x, 0, z);
+		return point;
+	}
+
+	static Movement Vehicle(string name, Vector3 start, GameObject a, GameObject b, GameObject c, GameObject d)
+	{
+		var vehicle = new GameObject(name).AddComponent<Movement>();
+		vehicle.transform.position = start;
+		vehicle.pointa = a;
+		vehicle.pointb = b;
+		vehicle.pointc = c;
+		vehicle.pointd = d;
+		vehicle.Ismoving = true;
+		vehicle.speed = 10;
+		return vehicle;
 	}
 
 	static GameObject Target(string name, string tag, Vector3 position)

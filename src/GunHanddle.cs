@@ -15,7 +15,8 @@ public class GunHanddle : MonoBehaviour {
 		instance = this;
 	}
 
-	//The nearest object on the aim is hit: an enemy goes down, a civilian ends the game
+	//The nearest object on the aim is hit: an enemy goes down, a civilian ends the game, a car
+	//goes out of control
 	public void Shoot()
 	{
 		RaycastHit hit;
@@ -32,6 +33,9 @@ public class GunHanddle : MonoBehaviour {
 		} else if (target.tag == "Civilian") {
 			GUIManager.Instance.timeOver = false;
 			GUIManager.Instance.GameOver ();
+		} else if (target.GetComponent<Movement> () != null) {
+			//A car under fire swings off and stops
+			target.GetComponent<Movement> ().CarOutofControl ();
 		}
 	}
 

@@ -182,6 +182,13 @@ public class Movement : MonoBehaviour {
 
 	public bool StopTyre;
 
+	//Brings the level's enemy into play where the vehicle stopped
+	public void GenEnemy()
+	{
+		levelManager.Instance.Enem.transform.position = transform.position;
+		levelManager.Instance.Enem.SetActive (true);
+	}
+
 	public void ResumeMovement()
 	{
 		StopTyre = false;

@@ -35,7 +35,7 @@ public class GameTests
 
 	static void WinMission()
 	{
-		Play("aim enemy1", "onShoot", "aim enemy2", "onShoot");
+		Play("wait 4", "aim enemy1", "onShoot", "aim enemy2", "onShoot", "aim van-enemy", "onShoot");
 	}
 
 	[Fact]
@@ -133,9 +133,8 @@ public class GameTests
 	{
 		Play("OnPlayBtn", "aim enemy1", "onShoot");
 		Assert.False(Engine.objects.First(o => o.name == "enemy1").activeSelf);
-		Assert.Equal(1, levelManager.Instance.enemiesNum);
-		Assert.Equal(GameManager.MainStates.GAME, State);
-		Play("aim enemy2", "onShoot");
+		Assert.Equal(2, levelManager.Instance.enemiesNum);
+		Play("aim enemy2", "onShoot", "wait 4", "aim van-enemy", "onShoot");
 		Assert.Equal(GameManager.MainStates.MISSIONCOMPLETE, State);
 		Assert.True(Gui.MissioncompleteObj.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
@@ -200,7 +199,7 @@ public class GameTests
 		Assert.Equal(3, Application.loadedLevel);
 		Assert.Equal(GameManager.MainStates.GAME, State);
 		Assert.True(levelManager.Instance.Seconds > 119);
-		Assert.Equal(2, levelManager.Instance.enemiesNum);
+		Assert.Equal(3, levelManager.Instance.enemiesNum);
 	}
 
 	[Fact]
@@ -281,5 +280,78 @@ public class GameTests
 		Assert.True(Gui.LoadingImg.activeSelf);
 		Play("wait 1");
 		Assert.False(Gui.LoadingImg.activeSelf);
+	}
+
+	static Movement Vehicle(string name)
+	{
+		return Engine.objects.First(o => o.name == name).GetComponent<Movement>();
+	}
+
+	[Fact]
+	public void VanStopsAtItsPointAndBringsTheEnemyThere()
+	{
+		Play("OnPlayBtn", "wait 2");
+		var van = Vehicle("van").transform;
+		var stop = van.position;
+		Assert.True(Math.Abs(stop.x - 12) <= 1);
+		Assert.False(levelManager.Instance.Enem.activeSelf);
+		Play("wait 1.5");
+		Assert.True(levelManager.Instance.Enem.activeSelf);
+		Assert.Equal(stop, levelManager.Instance.Enem.transform.position);
+		Assert.Equal(stop, van.position);
+	}
+
+	[Fact]
+	public void CarDrivesThroughItsPointsAndStopsAtD()
+	{
+		Play("OnPlayBtn", "wait 12");
+		var car = Vehicle("car");
+		var at = car.transform.position;
+		Assert.True((at - car.pointd.transform.position).magnitude <= 1.5f);
+		Play("wait 2");
+		Assert.Equal(at, car.transform.position);
+	}
+
+	[Fact]
+	public void FoxyWaitsFiveSecondsAtA()
+	{
+		Play("OnPlayBtn");
+		var car = Vehicle("car");
+		car.Foxy = true;
+		Play("wait 1.5");
+		var at = car.transform.position;
+		Assert.True(car.StopTyre);
+		Play("wait 4");
+		Assert.Equal(at, car.transform.position);
+		Play("wait 1");
+		Assert.False(car.StopTyre);
+		Assert.True(car.transform.position.x > at.x);
+	}
+
+	[Fact]
+	public void ShotCarGoesOutOfControlAndStops()
+	{
+		Play("OnPlayBtn", "wait 2", "aim car", "onShoot");
+		var car = Vehicle("car");
+		var at = car.transform.position;
+		Play("wait 2");
+		Assert.Equal(0f, car.speed);
+		Assert.Equal(at, car.transform.position);
+		Assert.Equal(GameManager.MainStates.GAME, State);
+	}
+
+	[Fact]
+	public void SirenSpinsAndBlinksEachFrame()
+	{
+		Play("OnPlayBtn");
+		var siren = Engine.objects.First(o => o.name == "siren");
+		var light = siren.GetComponent<Light>();
+		var forward = siren.transform.forward;
+		float before = light.intensity;
+		Play("wait 0.05");
+		Assert.Equal(8 - before, light.intensity);
+		Play("wait 0.05");
+		Assert.Equal(before, light.intensity);
+		Assert.NotEqual(forward, siren.transform.forward);
 	}
 }
