@@ -57,7 +57,7 @@ public static class Game
 		} else if (method == null || method.GetParameters().Length > 0) {
 			Console.WriteLine("no button " + line);
 			return;
-		} else if (!(line.StartsWith("Mission") && gui.lockedTextures[int.Parse(line.Substring(7)) - 1].activeSelf)) {
+		} else if (!(line.StartsWith("Mission") && int.TryParse(line.Substring(7), out int n) && gui.lockedTextures[n - 1].activeSelf)) {
 			// A shown lock overlay takes the click of its mission's button.
 			method.Invoke(gui, null);
 		}
