@@ -576,6 +576,7 @@ public class GUIManager : MonoBehaviour {
 			GameManager.Instance.mainstate = GameManager.MainStates.QUIT;
 		} else if (Input.GetKeyDown (KeyCode.Escape) && GameManager.Instance.mainstate == GameManager.MainStates.QUIT) {
 			GameManager.Instance.mainstate = GameManager.MainStates.MENU;
+			quitObj.SetActive(false);
 		} else if (Input.GetKeyDown (KeyCode.Escape) && GameManager.Instance.mainstate == GameManager.MainStates.GAME) {
 			Debug.Log("ingame");
 			GameManager.Instance.mainstate = GameManager.MainStates.PAUSE;

@@ -65,6 +65,7 @@ public class GameTests
 		Assert.True(Gui.quitObj.activeSelf);
 		Play("Escape");
 		Assert.Equal(GameManager.MainStates.MENU, State);
+		Assert.False(Gui.quitObj.activeSelf);
 		Play("OnOptions", "Escape");
 		Assert.Equal(GameManager.MainStates.MENU, State);
 		Play("OnPlayInMenu", "Escape");
