@@ -124,7 +124,7 @@ public class Movement : MonoBehaviour {
 
             // when reach point b change to c
 
-				if (transform.position.x <= pointb.transform.position.x + 1) {
+				if (pB && transform.position.x <= pointb.transform.position.x + 1) {
 					if (transform.position.x >= pointb.transform.position.x - 1) {
 						if (transform.position.z <= pointb.transform.position.z + 1) {
 							if (transform.position.z >= pointb.transform.position.z - 1) {
@@ -139,7 +139,7 @@ public class Movement : MonoBehaviour {
 
             // reach c go d
 
-				if (transform.position.x <= pointc.transform.position.x + 1) {
+				if (pC && transform.position.x <= pointc.transform.position.x + 1) {
 					if (transform.position.x >= pointc.transform.position.x - 1) {
 						if (transform.position.z <= pointc.transform.position.z + 1) {
 							if (transform.position.z >= pointc.transform.position.z - 1) {
@@ -154,7 +154,7 @@ public class Movement : MonoBehaviour {
 
             // point d
 
-				if (transform.position.x <= pointd.transform.position.x + 1) {
+				if (pD && transform.position.x <= pointd.transform.position.x + 1) {
 					if (transform.position.x >= pointd.transform.position.x - 1) {
 						if (transform.position.z <= pointd.transform.position.z + 1) {
 							if (transform.position.z >= pointd.transform.position.z - 1) {
@@ -167,8 +167,6 @@ public class Movement : MonoBehaviour {
 
 							
 
-								// pA is left alone, so reaching d only ends the route when a is
-								// not the target.
 								pB = false;
 								pC = false;
 								pD = false;
