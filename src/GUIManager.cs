@@ -130,6 +130,7 @@ public class GUIManager : MonoBehaviour {
 	public void Mission1()
 	{
 		msgOut=string.Empty;
+		k=0;
 		InKhatKhat=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -145,6 +146,7 @@ public class GUIManager : MonoBehaviour {
 	public void Mission2()
 	{
 		msgOut=string.Empty;
+		k=0;
 		InKhatKhat =true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -156,6 +158,7 @@ public class GUIManager : MonoBehaviour {
     //Level3 callback
 	public void Mission3()
 	{msgOut=string.Empty;
+		k=0;
 		InKhatKhat =true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -166,6 +169,7 @@ public class GUIManager : MonoBehaviour {
 	public void Mission4()
 	{
 		msgOut=string.Empty;
+		k=0;
 		InKhatKhat=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -177,6 +181,7 @@ public class GUIManager : MonoBehaviour {
 	{
 		
 		msgOut=string.Empty;
+		k=0;
 		InKhatKhat=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -186,9 +191,8 @@ public class GUIManager : MonoBehaviour {
     //Level6 callback
 	public void Mission6()
 	{
-	
-		// Unlike Missions 1 to 5, msgOut is not cleared here, so new text is appended to whatever
-		// was typed before.
+		msgOut=string.Empty;
+		k=0;
 		InKhatKhat=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -200,6 +204,8 @@ public class GUIManager : MonoBehaviour {
 	{
 
 
+		msgOut=string.Empty;
+		k=0;
 		InKhatKhat=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -210,6 +216,8 @@ public class GUIManager : MonoBehaviour {
 	public void Mission8()
 	{
 
+		msgOut=string.Empty;
+		k=0;
 		InKhatKhat=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -221,6 +229,8 @@ public class GUIManager : MonoBehaviour {
 	{
 
 
+		msgOut=string.Empty;
+		k=0;
 		InKhatKhat=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -231,6 +241,8 @@ public class GUIManager : MonoBehaviour {
 	public void Mission10()
 	{
 
+		msgOut=string.Empty;
+		k=0;
 		InKhatKhat=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -544,7 +556,7 @@ public class GUIManager : MonoBehaviour {
 	{
 	}
 	/// <summary>
-	/// Index of the next briefing character to type; cleared when a mission starts.
+	/// Index of the next briefing character to type; cleared when a briefing opens.
 	/// </summary>
 	int k;
 

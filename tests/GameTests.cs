@@ -100,6 +100,9 @@ public class GameTests
 		Assert.Equal(Gui.msg.Substring(0, typed + 10), Gui.msgOut);
 		Assert.Equal(Gui.msgOut, Gui.Instructiontext.text);
 		Assert.True(SoundManager.Instance.s1[5].isPlaying);
+		// Backing out and opening a briefing again types it from its start.
+		Play("Escape", "OnPlayInMenu", "Mission1", "wait 1.5");
+		Assert.StartsWith(Gui.msg.Substring(0, 10), Gui.msgOut);
 	}
 
 	[Fact]
