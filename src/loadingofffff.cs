@@ -4,10 +4,10 @@ public class loadingofffff : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// Invoke finds the method by name, so renaming loadkinfOf breaks this delay.
-		Invoke("loadkinfOf", 0.9f);
+		// Invoke finds the method by name, so renaming LoadingOff breaks this delay.
+		Invoke("LoadingOff", 0.9f);
 	}
-	public void loadkinfOf()
+	public void LoadingOff()
 	{
 		GUIManager.Instance.LoadingImg.SetActive(false);
 	}
