@@ -67,7 +67,7 @@ public class GUIManager : MonoBehaviour {
 	public float t = 1f;
 	public bool timeOver;
 
-	public bool InKhatKhat;
+	public bool IsTyping;
 
 
 	int unlocking;
@@ -131,7 +131,7 @@ public class GUIManager : MonoBehaviour {
 	{
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat=true;
+		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="2 terrorists have made a number of people hostage in the park, kill them within the time";
@@ -147,7 +147,7 @@ public class GUIManager : MonoBehaviour {
 	{
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat =true;
+		IsTyping =true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="5 criminals have robbed a bank and are now threat to the public give them a deadly encounter";
@@ -159,7 +159,7 @@ public class GUIManager : MonoBehaviour {
 	public void Mission3()
 	{msgOut=string.Empty;
 		k=0;
-		InKhatKhat =true;
+		IsTyping =true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="4 terrorists have entered the university and are now shooting at the students, save the public";
@@ -170,7 +170,7 @@ public class GUIManager : MonoBehaviour {
 	{
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat=true;
+		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="a number of terrorists are raiding towards the casino kill 6 of them to save the city";
@@ -182,7 +182,7 @@ public class GUIManager : MonoBehaviour {
 		
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat=true;
+		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="a group of 6 terrorists have attacked the hotel on a highway, kill them and save the hostages";
@@ -193,7 +193,7 @@ public class GUIManager : MonoBehaviour {
 	{
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat=true;
+		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="5 terrorists have attacked the stadium in the prance help the people run away safely";
@@ -206,7 +206,7 @@ public class GUIManager : MonoBehaviour {
 
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat=true;
+		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="terrorists are escaping the jail kill them to get the law and order back";
@@ -218,7 +218,7 @@ public class GUIManager : MonoBehaviour {
 
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat=true;
+		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="7 terrorists have attacked the business centre in the hub of the main city, kill them before they kill the innocents";
@@ -231,7 +231,7 @@ public class GUIManager : MonoBehaviour {
 
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat=true;
+		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="a VIP convoy is crossing the city and 4 terrorists are on their marks to attack.. spot them and kill them";
@@ -243,7 +243,7 @@ public class GUIManager : MonoBehaviour {
 
 		msgOut=string.Empty;
 		k=0;
-		InKhatKhat=true;
+		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="12 terrorists have are going to attack the theatre in the city, kill them and stop the massacare";
@@ -257,7 +257,7 @@ public class GUIManager : MonoBehaviour {
 	public void InstructionsOff()
 	{
 		// Stops the typewriter before the scene changes so Update no longer indexes msg.
-		InKhatKhat=false;
+		IsTyping=false;
 	    
 		SoundManager.Instance.onButtonClick ();
 		LoadingImg.SetActive(true);
@@ -464,7 +464,7 @@ public class GUIManager : MonoBehaviour {
 	{
 		Time.timeScale=1f;
 		k=0;
-		InKhatKhat =true;
+		IsTyping =true;
 		GameManager.Instance.mainstate = GameManager.MainStates.MISSIONSELECTION;
 		// The loaded index identifies the finished mission; index 3 is Mission1, so the next
 		// briefing is Mission2, and index 12 (Mission10) returns to the menu scene at index 2.
@@ -563,7 +563,7 @@ public class GUIManager : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		//Instruction message
-		if (InKhatKhat) {
+		if (IsTyping) {
 			
 			// One character is added every 0.1 s of scaled time, so a 90-character briefing takes
 			// about 9 s; the first one waits out the rest of t, initially 1 s.
