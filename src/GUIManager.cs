@@ -62,7 +62,7 @@ public class GUIManager : MonoBehaviour {
 	public int what;
 	public int j;
 	public int Levels;
-	public int a;
+	public int levelToLoad;
 	public bool showWord;
 	public float t = 1f;
 	public bool timeOver;
@@ -137,7 +137,7 @@ public class GUIManager : MonoBehaviour {
 		msg="2 terrorists have made a number of people hostage in the park, kill them within the time";
 		// Scene build index loaded by InstructionsOff; mission N maps to index N+2, so Mission1
 		// loads 3 and Mission10 loads 12.
-		a=3;
+		levelToLoad=3;
 	}
 
 
@@ -151,7 +151,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="5 criminals have robbed a bank and are now threat to the public give them a deadly encounter";
-		a=4;
+		levelToLoad=4;
 	}
 
 
@@ -163,7 +163,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="4 terrorists have entered the university and are now shooting at the students, save the public";
-		a=5;
+		levelToLoad=5;
 	}
     //Level4 callback
 	public void Mission4()
@@ -174,7 +174,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="a number of terrorists are raiding towards the casino kill 6 of them to save the city";
-		a=6;
+		levelToLoad=6;
 	}
     //Level5 callback
 	public void Mission5()
@@ -186,7 +186,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="a group of 6 terrorists have attacked the hotel on a highway, kill them and save the hostages";
-		a=7;
+		levelToLoad=7;
 	}
     //Level6 callback
 	public void Mission6()
@@ -197,7 +197,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="5 terrorists have attacked the stadium in the prance help the people run away safely";
-		a=8;
+		levelToLoad=8;
 	}
     //Level7 callback
 	public void Mission7()
@@ -210,7 +210,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="terrorists are escaping the jail kill them to get the law and order back";
-		a=9;
+		levelToLoad=9;
 	}
     //Level8 callback
 	public void Mission8()
@@ -222,7 +222,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="7 terrorists have attacked the business centre in the hub of the main city, kill them before they kill the innocents";
-		a=10;
+		levelToLoad=10;
 	}
     //Level9 callback
 	public void Mission9()
@@ -235,7 +235,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="a VIP convoy is crossing the city and 4 terrorists are on their marks to attack.. spot them and kill them";
-		a=11;
+		levelToLoad=11;
 	}
     //Level10 callback
 	public void Mission10()
@@ -247,7 +247,7 @@ public class GUIManager : MonoBehaviour {
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
 		msg="12 terrorists have are going to attack the theatre in the city, kill them and stop the massacare";
-		a=12;
+		levelToLoad=12;
 	}
     //This method is to enter the game state
 	public void GameState(){
@@ -265,7 +265,7 @@ public class GUIManager : MonoBehaviour {
 
 		// The level load happens at end of frame, so the state change and panel hiding below still
 		// run in this scene first.
-		Application.LoadLevel (a);
+		Application.LoadLevel (levelToLoad);
 		GameState ();
 		instructions.SetActive (false);
 		Isplaying = true;

@@ -93,7 +93,7 @@ public class GameTests
 		Assert.False(Gui.instructions.activeSelf);
 		Play("Mission1", "wait 1.5");
 		Assert.True(Gui.instructions.activeSelf);
-		Assert.Equal(3, Gui.a);
+		Assert.Equal(3, Gui.levelToLoad);
 		int typed = Gui.msgOut.Length;
 		Assert.True(typed > 0);
 		Play("wait 1");
@@ -214,7 +214,7 @@ public class GameTests
 		Assert.Equal(2, PlayerPrefs.GetInt("UnlockedLevels", 1));
 		Play("NextMission", "wait 2");
 		Assert.Equal(GameManager.MainStates.MISSIONSELECTION, State);
-		Assert.Equal(4, Gui.a);
+		Assert.Equal(4, Gui.levelToLoad);
 		Assert.StartsWith(Gui.msgOut, Gui.msg);
 		Play("OnQuit");
 		Game.Boot(prefs);
