@@ -130,7 +130,7 @@ public class GUIManager : MonoBehaviour {
 	public void Mission1()
 	{
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -146,7 +146,7 @@ public class GUIManager : MonoBehaviour {
 	public void Mission2()
 	{
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping =true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -158,7 +158,7 @@ public class GUIManager : MonoBehaviour {
     //Level3 callback
 	public void Mission3()
 	{msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping =true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -169,7 +169,7 @@ public class GUIManager : MonoBehaviour {
 	public void Mission4()
 	{
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -181,7 +181,7 @@ public class GUIManager : MonoBehaviour {
 	{
 		
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -192,7 +192,7 @@ public class GUIManager : MonoBehaviour {
 	public void Mission6()
 	{
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -205,7 +205,7 @@ public class GUIManager : MonoBehaviour {
 
 
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -217,7 +217,7 @@ public class GUIManager : MonoBehaviour {
 	{
 
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -230,7 +230,7 @@ public class GUIManager : MonoBehaviour {
 
 
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -242,7 +242,7 @@ public class GUIManager : MonoBehaviour {
 	{
 
 		msgOut=string.Empty;
-		k=0;
+		charIndex=0;
 		IsTyping=true;
 		SoundManager.Instance.onButtonClick ();
 		instructions.SetActive (true);
@@ -270,7 +270,7 @@ public class GUIManager : MonoBehaviour {
 		instructions.SetActive (false);
 		Isplaying = true;
 		// Resets the typewriter index so the next briefing starts from its first character.
-		k = 0;
+		charIndex = 0;
 	}
     //when someone in zoom options, zoom mode is called which activates zoom slider
 	public void ZoomManagerOn()
@@ -463,7 +463,7 @@ public class GUIManager : MonoBehaviour {
 	public void NextMission()
 	{
 		Time.timeScale=1f;
-		k=0;
+		charIndex=0;
 		IsTyping =true;
 		GameManager.Instance.mainstate = GameManager.MainStates.MISSIONSELECTION;
 		// The loaded index identifies the finished mission; index 3 is Mission1, so the next
@@ -558,7 +558,7 @@ public class GUIManager : MonoBehaviour {
 	/// <summary>
 	/// Index of the next briefing character to type; cleared when a briefing opens.
 	/// </summary>
-	int k;
+	int charIndex;
 
 	// Update is called once per frame
 	void Update () {
@@ -567,15 +567,15 @@ public class GUIManager : MonoBehaviour {
 			
 			// One character is added every 0.1 s of scaled time, so a 90-character briefing takes
 			// about 9 s; the first one waits out the rest of t, initially 1 s.
-			if (k < msg.Length) {
+			if (charIndex < msg.Length) {
 				t -= Time.deltaTime;
 				if (t <= 0) {
 					SoundManager.Instance.s1[5].Play();
-					msgOut=msgOut+msg[k];
+					msgOut=msgOut+msg[charIndex];
 					Instructiontext.text=msgOut;
 					
 					t = 0.1f;
-					k++;
+					charIndex++;
 					t = 0.1f;
 				}
 				
