@@ -576,7 +576,6 @@ public class GUIManager : MonoBehaviour {
 					
 					t = 0.1f;
 					charIndex++;
-					t = 0.1f;
 				}
 				
 
