@@ -46,30 +46,26 @@ public class Movement : MonoBehaviour {
 			if (Ismoving) {
 				// positoin a
 				if (pA) {
-					var at = pointa.transform.position;
 					// LookRotation of a zero vector gives no valid direction, so standing exactly
 					// on the target makes this rotation degenerate.
-					var newPos = Quaternion.LookRotation (at - transform.position, Vector3.up);
-					transform.rotation = Quaternion.Slerp (transform.rotation, newPos, Time.deltaTime * smooth);
+					var targetRotation = Quaternion.LookRotation (pointa.transform.position - transform.position, Vector3.up);
+					transform.rotation = Quaternion.Slerp (transform.rotation, targetRotation, Time.deltaTime * smooth);
 					transform.position = Vector3.MoveTowards (transform.position, pointa.transform.position, Time.deltaTime * speed);
 				}
 				// position b
 
                 //as above
 				else if (pB) {
-					var at = pointb.transform.position;
-					var newPos = Quaternion.LookRotation (at - transform.position, Vector3.up);
-					transform.rotation = Quaternion.Slerp (transform.rotation, newPos, Time.deltaTime * smooth);
+					var targetRotation = Quaternion.LookRotation (pointb.transform.position - transform.position, Vector3.up);
+					transform.rotation = Quaternion.Slerp (transform.rotation, targetRotation, Time.deltaTime * smooth);
 					transform.position = Vector3.MoveTowards (transform.position, pointb.transform.position, Time.deltaTime * speed);
 				} else if (pC) {
-					var at = pointc.transform.position;
-					var newPos = Quaternion.LookRotation (at - transform.position, Vector3.up);
-					transform.rotation = Quaternion.Slerp (transform.rotation, newPos, Time.deltaTime * smooth);
+					var targetRotation = Quaternion.LookRotation (pointc.transform.position - transform.position, Vector3.up);
+					transform.rotation = Quaternion.Slerp (transform.rotation, targetRotation, Time.deltaTime * smooth);
 					transform.position = Vector3.MoveTowards (transform.position, pointc.transform.position, Time.deltaTime * speed);
 				} else if (pD) {
-					var at = pointd.transform.position;
-					var newPos = Quaternion.LookRotation (at - transform.position, Vector3.up);
-					transform.rotation = Quaternion.Slerp (transform.rotation, newPos, Time.deltaTime * smooth);
+					var targetRotation = Quaternion.LookRotation (pointd.transform.position - transform.position, Vector3.up);
+					transform.rotation = Quaternion.Slerp (transform.rotation, targetRotation, Time.deltaTime * smooth);
 					transform.position = Vector3.MoveTowards (transform.position, pointd.transform.position, Time.deltaTime * speed);
 
 
